@@ -54,10 +54,11 @@ public class Host
                     Frames(int.Parse(words[1]));
                     break;
                 case "load":
-                    if (Array.IndexOf(Scenes.buildList, words[1]) < 0)
+                    int index = Array.IndexOf(Scenes.buildList, words[1]);
+                    if (index < 0)
                         Console.WriteLine("unknown scene: " + words[1]);
                     else
-                        Player.Load(Array.IndexOf(Scenes.buildList, words[1]));
+                        Player.Load(index);
                     break;
                 case "show":
                     Show();
@@ -102,12 +103,10 @@ public class Host
             Player.Frame(0.02);
             foreach (var touch in Input.touches)
             {
-                var held = touch;
-                held.phase = TouchPhase.Stationary;
                 if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
                     fingers.Remove(touch.fingerId);
                 else
-                    fingers[touch.fingerId] = held;
+                    fingers[touch.fingerId] = new Touch { fingerId = touch.fingerId, position = touch.position, phase = TouchPhase.Stationary };
             }
         }
     }
