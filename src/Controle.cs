@@ -28,6 +28,7 @@ public class Controle : MonoBehaviour {
 	  	Vector3 centerOfMass = rigidbody.centerOfMass;
 	  	centerOfMass.y=-2.8f;
 	  	rigidbody.centerOfMass = centerOfMass;
+	  	Time.timeScale=1;
 	}
 	
 	public void FixedUpdate () {

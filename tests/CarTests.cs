@@ -113,6 +113,14 @@ public class CarTests
     }
 
     [Fact]
+    public void TheKeyboardCarDrivesAgainAfterTheCountdownsRetry()
+    {
+        new Game(desktop: true).Do("load TestScene2", "frames 2950", "touch 0 cycle Began", "frames 1", "touch 0 1 1 Ended", "axis Vertical 1", "frames 50");
+        Assert.Equal(50, Game.Find<WheelCollider>("RL").motorTorque);
+        Assert.Equal("0:59", Game.Find<GUIText>("sayac").text);
+    }
+
+    [Fact]
     public void TheMouseTurnsTheDesktopWheelOnlyWhenPressedOnIt()
     {
         // The desktop wheel's centre is at (1077, 203).
