@@ -59,21 +59,14 @@ public class LevelTests
         Assert.Equal(1, Time.timeScale);
     }
 
-    [Fact]
-    public void TheSuccessMenusNextLoadsTheFollowingLevelWithTimeRunning()
-    {
-        new Game().Do("load TestScene3", "frames 1", "trigger Park", "frames 25", "touch 0 next Began", "frames 1");
-        Assert.Equal("TestScene4", Game.Scene);
-        Assert.Equal(1, Time.timeScale);
-    }
-
     [Theory]
-    [InlineData("cycle", "TestScene3")]
-    [InlineData("home", "0Start")]
-    [InlineData("level", "LevelScene")]
-    public void TheFailureMenusButtonsLeaveWithTimeRunning(string button, string scene)
+    [InlineData("trigger Park", "next", "TestScene4")]
+    [InlineData("collide cone", "cycle", "TestScene3")]
+    [InlineData("collide cone", "home", "0Start")]
+    [InlineData("collide cone", "level", "LevelScene")]
+    public void TheMenusButtonsLeaveWithTimeRunning(string end, string button, string scene)
     {
-        new Game().Do("load TestScene3", "frames 1", "collide cone", "frames 25", "touch 0 " + button + " Began", "frames 1");
+        new Game().Do("load TestScene3", "frames 1", end, "frames 25", "touch 0 " + button + " Began", "frames 1");
         Assert.Equal(scene, Game.Scene);
         Assert.Equal(1, Time.timeScale);
     }
