@@ -67,7 +67,7 @@ public class park20 : MonoBehaviour
     {
         // This is an exact, case-sensitive name match, so the spot object must be named "Park"
         // with a capital letter, unlike the lowercase obstacle names below.
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             // Saved before the wait, so the level counts as cleared even if the delay never
@@ -189,7 +189,7 @@ public class park21 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             PlayerPrefs.SetInt("SavedLevel21", 21);
@@ -295,7 +295,7 @@ public class park22 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             PlayerPrefs.SetInt("SavedLevel22", 22);
@@ -399,7 +399,7 @@ public class park23 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             PlayerPrefs.SetInt("SavedLevel23", 23);
@@ -503,7 +503,7 @@ public class park24 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             PlayerPrefs.SetInt("SavedLevel24", 24);
@@ -607,7 +607,7 @@ public class park25 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park") {
+        if (temas.gameObject.name == "Park" && !((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled) {
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause))).enabled = true;
             ((MonoBehaviour)this.gameObject.GetComponent(typeof(pause1))).enabled = false;
             PlayerPrefs.SetInt("SavedLevel25", 25);

@@ -38,7 +38,7 @@ public pause1 script1;
 	
 		IEnumerator OnTriggerEnter(Collider temas)
 			{
-        		if (temas.gameObject.name == "Park") 
+        		if (temas.gameObject.name == "Park" && !gameObject.GetComponent<pause1>().enabled) 
 			{
 				gameObject.GetComponent<pause>().enabled = true;
 				gameObject.GetComponent<pause1>().enabled = false;
@@ -55,8 +55,6 @@ public pause1 script1;
 				level.enabled = true;
 				cycle.enabled = true;
             			next.enabled = true;
-			 		// Hidden explicitly in case a crash coroutine already showed it, since both
-			 		// handlers can run.
 			 		tryagain.enabled = false;
 					arkaplan.enabled = true;
 					Time.timeScale = 0;

@@ -41,7 +41,7 @@ public pause1 script1;
 		/// </summary>
 		IEnumerator OnTriggerEnter(Collider temas)
 			{
-        		if (temas.gameObject.name == "Park") 
+        		if (temas.gameObject.name == "Park" && !gameObject.GetComponent<pause1>().enabled) 
 			{
 				gameObject.GetComponent<pause>().enabled = true;
 				gameObject.GetComponent<pause1>().enabled = false;

@@ -42,7 +42,7 @@ public class park3 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnTriggerEnter(Collider temas)
     {
-        if (temas.gameObject.name == "Park")
+        if (temas.gameObject.name == "Park" && !((pause1) gameObject.GetComponent(typeof(pause1))).enabled)
         {
             ((pause) gameObject.GetComponent(typeof(pause))).enabled = true;
             ((pause1) gameObject.GetComponent(typeof(pause1))).enabled = false;

@@ -56,7 +56,7 @@ public class sayac : MonoBehaviour {
 			cycle.enabled = true;
 			nexttrans.enabled = true;
 	    	arkaplan.enabled = true;
-			// Timescale stays 0 after any reload below, so the next scene starts frozen.
+			// Each button below sets it back to 1 before it loads a scene.
 			Time.timeScale = 0;
 		
 		 // Checked only after time is up, since the buttons are hidden before.
@@ -66,13 +66,13 @@ public class sayac : MonoBehaviour {
 		     foreach (Touch touch in myTouches)
 		     {	
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&home.HitTest(touch.position))
-					Application.LoadLevel("0Start");
+				{	Time.timeScale = 1; Application.LoadLevel("0Start"); }
 
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&level.HitTest(touch.position))
-					Application.LoadLevel("LevelScene");
+				{	Time.timeScale = 1; Application.LoadLevel("LevelScene"); }
 				
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&cycle.HitTest(touch.position))
-					Application.LoadLevel(Application.loadedLevel);
+				{	Time.timeScale = 1; Application.LoadLevel(Application.loadedLevel); }
 		     }
 		}
 		

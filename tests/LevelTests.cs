@@ -64,6 +64,7 @@ public class LevelTests
     [InlineData("collide cone", "cycle", "TestScene3")]
     [InlineData("collide cone", "home", "0Start")]
     [InlineData("collide cone", "level", "LevelScene")]
+    [InlineData("frames 2925", "home", "0Start")]
     public void TheMenusButtonsLeaveWithTimeRunning(string end, string button, string scene)
     {
         new Game().Do("load TestScene3", "frames 1", end, "frames 25", "touch 0 " + button + " Began", "frames 1");
