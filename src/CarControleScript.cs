@@ -55,7 +55,7 @@ public class CarControleScript : MonoBehaviour
  
  
 	public void Update ()
-	{   var durum = true; 
+	{
 	    foreach(Touch touch in Input.touches){
 	      
 	       // A live touch on rbutton or fbutton switches the gear. If both are touched, the later
@@ -64,14 +64,14 @@ public class CarControleScript : MonoBehaviour
 	       if(touch.phase != TouchPhase.Canceled && touch.phase != TouchPhase.Ended && fbutton.HitTest(touch.position)){ gearF.enabled = true;  gearR.enabled = false;}
 	     	     
 	  
-	      if (gearF.enabled == durum && !gearR.enabled){
+	      if (gearF.enabled && !gearR.enabled){
 	           // Gas only registers while the finger is Stationary. Any touch ending anywhere sets
 	           // motorInputTouch back to 0.
 	           if(touch.phase == TouchPhase.Stationary && gasButton.HitTest(touch.position)) motorInputTouch = 1;
 	        else if (touch.phase == TouchPhase.Ended && gasButton != null) motorInputTouch = 0;       
 	      }    
 	  
-	      if (!gearF.enabled && gearR.enabled == durum)
+	      if (!gearF.enabled && gearR.enabled)
 	        {
 	           // In reverse the gas gives -1 and hides rr and rl. They are shown again when any
 	           // touch ends.
@@ -168,10 +168,8 @@ public class CarControleScript : MonoBehaviour
       
 	public void FixedUpdate ()
 	{
-// Looked up every physics step. It must exist on this GameObject or the next line throws.
-DireksiyonAndroid direksiyon;
-direksiyon = GetComponent<DireksiyonAndroid>();  
-steerAngle = direksiyon.EgimiAl();
+// Looked up every physics step. It must exist on this GameObject or this line throws.
+steerAngle = GetComponent<DireksiyonAndroid>().EgimiAl();
       
       
       // Wheel angle is negated and divided by 15, 18 or 23 by speed band. The faster bands run

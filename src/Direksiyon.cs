@@ -42,9 +42,7 @@ public class Direksiyon : MonoBehaviour
 	{
 	print(direksiyonEgim);
 	if(direksiyonTutuluyor){
-	Vector2 mouseKonum;
-	mouseKonum = default(Vector2);
-	   mouseKonum = (Vector2)Input.mousePosition;
+	Vector2 mouseKonum = Input.mousePosition;
            // Vector2.Angle is unsigned (0..180), so the pointer's side of the centre decides the
            // sign below.
            float toAngle = Vector2.Angle(Vector2.up, mouseKonum - direksiyonMerkez);

@@ -41,8 +41,7 @@ public class DireksiyonAndroid : MonoBehaviour
 	{
 	print(direksiyonEgim);
 	if(direksiyonTutuluyor){
-	Vector2 mouseKonum;
-	mouseKonum = default(Vector2);
+	Vector2 mouseKonum = default(Vector2);
 	
 	// If the tracked finger is absent this frame, mouseKonum stays at the zero vector.
 	foreach(Touch touch in Input.touches){

@@ -14,11 +14,8 @@ public class pause : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		 Touch[] myTouches;
-		 myTouches = Input.touches;
-		
 		     // The park scripts froze time; leaving the menu sets it running again.
-		     foreach (Touch touch in myTouches)
+		     foreach (Touch touch in Input.touches)
 		     {	
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&home.HitTest(touch.position))
 				{	Time.timeScale = 1; Application.LoadLevel("0Start"); }

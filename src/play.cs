@@ -17,10 +17,7 @@ public class play : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		 Touch[] myTouches;
-		 myTouches = Input.touches;
-
-		     foreach (Touch touch in myTouches)
+		     foreach (Touch touch in Input.touches)
 		     {	
 				// Ended and Canceled touches are skipped, so lifting a finger off a button never
 				// triggers it.

@@ -37,11 +37,9 @@ public class sayac : MonoBehaviour {
 		// Time.timeSinceLevelLoad restarts at each scene load, so retry restarts the countdown
 		// from Baslangic.
 		nf = Baslangic-Time.timeSinceLevelLoad;
-		int dakika =0;
-		int saniye =0;
-		dakika = (int)(nf/60);
+		int dakika = (int)(nf/60);
 		// Example: nf = 125.7 gives dakika 2 and saniye 5, shown as "2:05".
-		saniye = (int)(nf%60);
+		int saniye = (int)(nf%60);
 		Yazdir.text = dakika+":"+saniye.ToString("00");
 		// Ends once one second or less is left, so "0:00" never shows while time remains.
 		if(!(nf>1))
@@ -60,10 +58,7 @@ public class sayac : MonoBehaviour {
 			Time.timeScale = 0;
 		
 		 // Checked only after time is up, since the buttons are hidden before.
-		 Touch[] myTouches;
-		 myTouches = Input.touches;
-		
-		     foreach (Touch touch in myTouches)
+		     foreach (Touch touch in Input.touches)
 		     {	
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&home.HitTest(touch.position))
 				{	Time.timeScale = 1; Application.LoadLevel("0Start"); }

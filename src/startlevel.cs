@@ -19,12 +19,9 @@ public class startlevel : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		 Touch[] myTouches;
-		 myTouches = Input.touches;
-
 		     // Several buttons touched in one frame each call LoadLevel; the last call in this
 		     // order is the one that loads.
-		     foreach (Touch touch in myTouches)
+		     foreach (Touch touch in Input.touches)
 		     {	
 				if(touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled &&level1.HitTest(touch.position))
 					Application.LoadLevel("TestScene1");
