@@ -41,23 +41,23 @@ public class DireksiyonAndroid : MonoBehaviour
 	{
 	print(direksiyonEgim);
 	if(direksiyonTutuluyor){
-	Vector2 mouseKonum = default(Vector2);
+	Vector2 parmakKonum = default(Vector2);
 	
-	// If the tracked finger is absent this frame, mouseKonum stays at the zero vector.
+	// If the tracked finger is absent this frame, parmakKonum stays at the zero vector.
 	foreach(Touch touch in Input.touches){
 	if(touch.fingerId == parmakId){
-	   mouseKonum = touch.position;
+	   parmakKonum = touch.position;
 	   
 	   // The release takes effect next frame, so this frame's rotation still applies.
 	   if(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 	      direksiyonTutuluyor=false;
 	   }
 	}
-           float toAngle = Vector2.Angle(Vector2.up, mouseKonum - direksiyonMerkez);
+           float toAngle = Vector2.Angle(Vector2.up, parmakKonum - direksiyonMerkez);
 	
-		if(Vector2.Distance(mouseKonum, direksiyonMerkez) > 20.0f)
+		if(Vector2.Distance(parmakKonum, direksiyonMerkez) > 20.0f)
 			{
-				if(mouseKonum.x > direksiyonMerkez.x)
+				if(parmakKonum.x > direksiyonMerkez.x)
 					direksiyonEgim -= (toAngle - direksiyonEskiEgim);
 				else
 					direksiyonEgim += (toAngle - direksiyonEskiEgim);
