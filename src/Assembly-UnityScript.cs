@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using UnityScript.Lang;
-using Boo.Lang;
 using UnityEngine;
 
 /// <summary>
