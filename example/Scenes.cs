@@ -95,7 +95,7 @@ public static class Scenes
             {
                 int cell = textures.Count;
                 texture = textures[name] = new GameObject(name).AddComponent<GUITexture>();
-                texture.pixelInset = new Rect(cell % 10 * 128 + 4, 720 - (cell / 10 + 1) * 80 + 4, 120, 72);
+                texture.pixelInset = new Rect(cell % 10 * 128 + 4, Screen.height - (cell / 10 + 1) * 80 + 4, 120, 72);
             }
             field.SetValue(component, texture);
         }
